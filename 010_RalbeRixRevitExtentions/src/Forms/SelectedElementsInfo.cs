@@ -1,0 +1,79 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace RalbeRix.Revit.Extentions.Forms
+{
+    /// <summary>
+    /// Snapshot of one selected element's placement, kept so it can be restored or reused later.
+    /// Every property is settable, so a stored snapshot can be altered after capture.
+    /// </summary>
+    public class SelectedElementsInfo
+    {
+        private ElementId _id;
+        private XYZ _insertionPoint;
+        private Element _host;
+        private XYZ _facingOrientation;
+        private XYZ _handOrientation;
+        private double _rotation;
+
+        public XYZ HandOrientation
+        {
+            get { return _handOrientation; }
+            set { _handOrientation = value; }
+        }
+
+        public XYZ FacingOrientation
+        {
+            get { return _facingOrientation; }
+            set { _facingOrientation = value; }
+        }
+
+        public double Rotation
+        {
+            get { return _rotation; }
+            set { _rotation = value; }
+        }
+
+        public Element Host
+        {
+            get { return _host; }
+            set { _host = value; }
+        }
+
+        /// <summary>
+        /// Facing and hand orientations stay null and rotation stays zero here, so callers must not
+        /// assume those are captured.
+        /// </summary>
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+        }
+
+        /// <summary>
+        /// The argument order differs from the field order: rotation comes before handOrientation.
+        /// </summary>
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ facing, double rotation, XYZ handOrientation)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+            _facingOrientation = facing;
+            _rotation = rotation;
+            _handOrientation = handOrientation;
+        }
+
+        public XYZ InsertionPoint
+        {
+            get { return _insertionPoint; }
+            set { _insertionPoint = value; }
+        }
+
+        public ElementId Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+    }
+}
