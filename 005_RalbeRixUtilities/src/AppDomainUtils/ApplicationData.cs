@@ -229,9 +229,8 @@ namespace RalbeRix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// When Folder is missing, the levels are taken from FileName rather than Folder. If
-        /// FileName has no backslash, this creates a folder named after the file itself inside
-        /// Folder.
+        /// When Folder is missing, it is created together with any sub-folders carried in FileName
+        /// before the file name itself.
         /// </summary>
         public static string GetFileNameInFolder(
           string FileName,
@@ -243,7 +242,8 @@ namespace RalbeRix.Utilities.AppDomainUtils
             {
                 string[] strArray = FileName.Split('\\');
                 string folder = Folder;
-                for (int index = 0; index <= strArray.Length - 1; ++index)
+                Directory.CreateDirectory(folder);
+                for (int index = 0; index < strArray.Length - 1; ++index)
                 {
                     folder = folder + "\\" + strArray[index];
                     if (!Directory.Exists(folder))
@@ -749,6 +749,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string displayName,
           string libraryPath)
         {
+            ApplicationData.RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>

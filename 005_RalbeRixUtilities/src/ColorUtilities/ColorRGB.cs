@@ -57,9 +57,9 @@ namespace RalbeRix.Utilities.ColorUtilities
             {
                 var m = L + L - v;
                 var sv = (v - m) / v;
-                H *= 6.0;
-                // Hue sextants 0..5 of 60 degrees each. H = 1.0 gives sextant 6, which matches no
-                // case, so it yields grey at L instead of red.
+                // A full turn (H = 1.0) wraps round to 0, so it gives red like H = 0.
+                H = H * 6.0 % 6.0;
+                // Hue sextants 0..5 of 60 degrees each.
                 var sextant = (int)H;
                 var fract = H - sextant;
                 var vsf = v * sv * fract;
