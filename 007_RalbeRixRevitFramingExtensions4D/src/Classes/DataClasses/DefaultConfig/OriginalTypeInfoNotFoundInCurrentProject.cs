@@ -1,6 +1,4 @@
 using RalbeRix.Repository.Common;
-using RalbeRix.Repository.Common.Interfaces;
-using RalbeRix.Repository.Common.Wpf;
 
 namespace RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
 {

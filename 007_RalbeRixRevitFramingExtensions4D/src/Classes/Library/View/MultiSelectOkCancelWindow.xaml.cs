@@ -13,5 +13,10 @@ namespace RalbeRix.Revit.FramingExtensions4D.Classes.Library.View
         {
             this.InitializeComponent();
         }
+
+        private void OnOkClick(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
+        }
     }
 }

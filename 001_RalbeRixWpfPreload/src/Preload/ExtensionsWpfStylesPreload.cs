@@ -1,0 +1,8 @@
+namespace RalbeRix.Wpf.Extensions;
+
+/// <summary>
+/// Created by Preloader.Load before a window is built, so that XAML can resolve these types.
+/// </summary>
+public class WpfStylesPreload
+{
+}

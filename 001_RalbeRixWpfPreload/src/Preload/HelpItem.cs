@@ -1,0 +1,8 @@
+namespace RalbeRix.HelpWindow.ToolTipModlessWindow;
+
+/// <summary>
+/// One entry of the modeless help window.
+/// </summary>
+public class HelpItem
+{
+}
