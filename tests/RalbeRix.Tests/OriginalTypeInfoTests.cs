@@ -18,6 +18,13 @@ public class OriginalTypeInfoTests
 
         Assert.Equal(expected, original.IsEqaulTo(new CommonTypeInfoBase { TypeName = typeName, TypeFamilyName = familyName, TypeUID = uid, Width = 5, Depth = 6 }));
         Assert.Equal(expected, original.IsEqaulTo(new SerializedType { TypeName = typeName, TypeFamilyName = familyName, TypeUID = uid, Width = 7, Depth = 8 }));
+    }
+
+    [Fact]
+    public void IsEqaulToRejectsNull()
+    {
+        var original = new OriginalTypeInfoNotFoundInCurrentProject("Timber", "Stud", "uid-1", 0.1, 0.2);
+
         Assert.False(original.IsEqaulTo((CommonTypeInfoBase)null));
         Assert.False(original.IsEqaulTo((SerializedType)null));
     }
