@@ -34,9 +34,12 @@ namespace Autodesk.Revit.DB
                 && Math.Abs(this.Z - source.Z) <= Tolerance;
         }
 
+        /// <summary>
+        /// Gives the point as (x, y, z), each coordinate with nine decimals.
+        /// </summary>
         public override string ToString()
         {
-            return string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", this.X, this.Y, this.Z);
+            return string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", this.X, this.Y, this.Z);
         }
     }
 

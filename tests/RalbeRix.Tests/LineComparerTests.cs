@@ -15,7 +15,9 @@ public class LineComparerTests
         Assert.True(lines.Add(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0))));
         Assert.False(lines.Add(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0))));
         Assert.True(lines.Add(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(0, 1, 0))));
-        Assert.Equal(2, lines.Count);
+        Assert.True(lines.Add(Line.CreateBound(new XYZ(0.1 + 0.2, 0, 0), new XYZ(1, 0, 0))));
+        Assert.False(lines.Add(Line.CreateBound(new XYZ(0.3, 0, 0), new XYZ(1, 0, 0))));
+        Assert.Equal(3, lines.Count);
     }
 
     [Fact]
