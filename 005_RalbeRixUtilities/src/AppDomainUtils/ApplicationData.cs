@@ -598,8 +598,8 @@ namespace RalbeRix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Same as the two-argument overload, but any exception, including a parse failure, becomes
-        /// null.
+        /// Same as the two-argument overload. When catchExceptions is true, any exception, including
+        /// a parse failure, becomes null; otherwise it is passed on.
         /// </summary>
         public static object DeserializeXml(
           Type oSerializationClass,
@@ -611,7 +611,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
                 string fileName = ApplicationData.GetFileName(sFileName, false);
                 return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false, false) : (object)null;
             }
-            catch (Exception ex)
+            catch (Exception ex) when (catchExceptions)
             {
                 return (object)null;
             }

@@ -219,15 +219,14 @@ namespace RalbeRix.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// GetHelpUrl defaults to an empty string, not null, so the null check never skips the
-        /// launch.
+        /// Opens the stored help address. Nothing is launched when no address is stored.
         /// </summary>
         public static void ShowHelp()
         {
             try
             {
                 string defaultValue = GetHelpUrl();
-                if (defaultValue is not null)
+                if (!string.IsNullOrEmpty(defaultValue))
                 {
                     WebUtils.HttpLinkLauncher.OpenLink(defaultValue);
                 }
