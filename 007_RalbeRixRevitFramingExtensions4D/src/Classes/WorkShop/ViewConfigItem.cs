@@ -52,10 +52,13 @@ namespace RalbeRix.Revit.FramingExtensions4D.Classes.WorkShop
                         }
                     }
                     else
-                        view.SetViewName(viewNamePrefix + name);
+                    {
+                        try { view.SetViewName(viewNamePrefix + name); }
+                        catch { }
+                    }
 
                     // The check is against the originally requested name, not against any fallback
-                    // that was applied.
+                    // that was applied. A rename that threw is reported here as well.
                     if (view.GetViewName() != viewNamePrefix + name)
                     {
                         if (addErrorsToLog)
