@@ -18,16 +18,16 @@ public static class Preloader
   {
     // Fully qualified names keep the two WpfStylesPreload and two Preload types apart, since
     // several imported namespaces declare the same names.
-    RalbeRix.Wpf.Extensions.WpfStylesPreload wpfStylesPreload = new RalbeRix.Wpf.Extensions.WpfStylesPreload();
-    RalbeRix.Wpf.Styles.WpfStylesPreload wpfStylesPreload1 = new RalbeRix.Wpf.Styles.WpfStylesPreload();
-    RalbeRix.Wpf.Controls.Preload preload = new RalbeRix.Wpf.Controls.Preload();
-    RalbeRix.Wpf.Common.Preload preload1 = new RalbeRix.Wpf.Common.Preload();
-    IntegerUpDown integerUpDown = new IntegerUpDown();
-    TextChangedBehavior textChangedBehavior = new TextChangedBehavior();
-    HelpItem helpItem = new HelpItem();
-    PlaySoundAction playSoundAction = new PlaySoundAction();
+    new RalbeRix.Wpf.Extensions.WpfStylesPreload();
+    new RalbeRix.Wpf.Styles.WpfStylesPreload();
+    new RalbeRix.Wpf.Controls.Preload();
+    new RalbeRix.Wpf.Common.Preload();
+    new IntegerUpDown();
+    new TextChangedBehavior();
+    new HelpItem();
+    new PlaySoundAction();
     // TelemetryEvent goes through its Create factory rather than a constructor; the arguments are
     // throwaway placeholders, and only touching the type matters.
-    TelemetryEvent telemetryEvent = TelemetryEvent.Create("dummy", "dummy", 1);
+    TelemetryEvent.Create("dummy", "dummy", 1);
   }
 }
