@@ -17,8 +17,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.LibraryPathFull", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -34,8 +33,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.LibraryPath", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -53,8 +51,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
         {
             try
             {
-                object obj = GetValue("RalbeRix.Domain.LibraryPath", "");
-                return obj.ToString();
+                return GetValue("RalbeRix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -66,8 +63,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
         {
             try
             {
-                object obj = GetValue("Ac.Domain.DataFolderPath", "");
-                return obj.ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -175,8 +171,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.ComponentDisplayName", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -186,14 +181,12 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.ActiveFunction", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.ComponentName", "tools4revit");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -203,8 +196,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.DisplayVersion", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -214,8 +206,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            object obj = GetValue("PelreLiaRevitBidExtentionsH50.ProgramDataForlder", "");
-            return obj.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH50.ProgramDataForlder", "");
         }
 
         /// <summary>
@@ -225,10 +216,10 @@ namespace RalbeRix.Utilities.AppDomainUtils
         {
             try
             {
-                string defaultValue = GetHelpUrl();
-                if (!string.IsNullOrEmpty(defaultValue))
+                string helpUrl = GetHelpUrl();
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
-                    WebUtils.HttpLinkLauncher.OpenLink(defaultValue);
+                    WebUtils.HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
             catch (Exception)
@@ -274,10 +265,10 @@ namespace RalbeRix.Utilities.AppDomainUtils
             {
                 if (component.Parameters is not null)
                 {
-                    var param1 = component.Parameters.Find(x => x.Key == "AppGuid");
-                    if (param1 is not null && !string.IsNullOrWhiteSpace(param1.Value))
+                    var appGuidParameter = component.Parameters.Find(x => x.Key == "AppGuid");
+                    if (appGuidParameter is not null && !string.IsNullOrWhiteSpace(appGuidParameter.Value))
                     {
-                        var url = GetValue(param1.Value + "HelpUrl", "");
+                        var url = GetValue(appGuidParameter.Value + "HelpUrl", "");
                         if (!string.IsNullOrWhiteSpace(url))
                             return url;
                     }
