@@ -49,15 +49,13 @@ namespace RalbeRix.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder()
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string applicationDataSubProductH50 = Resources.ApplicationData_SubProductH50;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
-            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50", applicationDataSubProductH50);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50", Resources.ApplicationData_SubProductH50);
             // A value under the _HACK key replaces the sub-product folder chosen just above, so it
             // takes priority over both the resource and the normal AppDomain value.
             subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50_HACK", subProductFolder);
-            string path2 = Path.Combine(productFolder, subProductFolder);
-            return Path.Combine(specialFolder, path2);
+            string relativeFolder = Path.Combine(productFolder, subProductFolder);
+            return Path.Combine(specialFolder, relativeFolder);
         }
 
         /// <summary>
@@ -65,11 +63,11 @@ namespace RalbeRix.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
         {
-            string path2 = ApplicationData.GetApplicationDataAndToolFolder();
-            path2 = Path.Combine(path2, folderName);
-            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path2))
-                InputOutputUtilities.CreateDirectory(path2);
-            return path2;
+            string folder = ApplicationData.GetApplicationDataAndToolFolder();
+            folder = Path.Combine(folder, folderName);
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
+                InputOutputUtilities.CreateDirectory(folder);
+            return folder;
         }
 
         /// <summary>
@@ -81,13 +79,12 @@ namespace RalbeRix.Utilities.AppDomainUtils
             bool createIfNotExist = false)
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
-            string path2 = Path.Combine(productName, toolName);
-            string path1 = Path.Combine(specialFolder, path2);
-            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path1))
-                InputOutputUtilities.CreateDirectory(path1);
-            return path1;
+            string productName = ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
+            string relativeFolder = Path.Combine(productName, toolName);
+            string folder = Path.Combine(specialFolder, relativeFolder);
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
+                InputOutputUtilities.CreateDirectory(folder);
+            return folder;
         }
 
         /// <summary>
@@ -104,9 +101,8 @@ namespace RalbeRix.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string path2 = ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
-            return Path.Combine(specialFolder, path2);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
+            return Path.Combine(specialFolder, productFolder);
         }
 
         /// <summary>
@@ -120,82 +116,80 @@ namespace RalbeRix.Utilities.AppDomainUtils
         {
             FileName = StringUtils.PrepareFileName(FileName);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string applicationDataSubProductH50 = Resources.ApplicationData_SubProductH50;
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
-            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50", applicationDataSubProductH50);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50", Resources.ApplicationData_SubProductH50);
             // These product variants read their sub-product folder from a separate key, so their
             // files stay in one folder whatever sub-product value is active. The _HACK override
             // below still wins over it.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
-                subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50StaticFolder", applicationDataSubProductH50);
+                subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH50StaticFolder", Resources.ApplicationData_SubProductH50);
             string subProductFolderNew = ConfigAppDomain.GetValue("ApplicationData_SubProductH50_HACK", subProductFolder);
-            string path2 = Path.Combine(productFolder, subProductFolderNew);
-            string folder = Path.Combine(path2, FileName);
+            string relativeFolder = Path.Combine(productFolder, subProductFolderNew);
+            string relativeFilePath = Path.Combine(relativeFolder, FileName);
             // Splitting the combined path again separates any folders carried inside FileName from
             // the file name itself.
-            string fileName = Path.GetFileName(folder);
-            path2 = Path.GetDirectoryName(folder);
-            string path1 = Path.Combine(specialFolder, path2);
-            if (!Directory.Exists(path1))
+            string fileName = Path.GetFileName(relativeFilePath);
+            relativeFolder = Path.GetDirectoryName(relativeFilePath);
+            string fullFolder = Path.Combine(specialFolder, relativeFolder);
+            if (!Directory.Exists(fullFolder))
             {
                 // Each level is created in turn, starting from the roaming folder. This assumes
-                // path2 uses backslashes.
-                string[] strArray = path2.Split('\\');
-                string str = specialFolder;
-                foreach (string path2_1 in strArray)
+                // relativeFolder uses backslashes.
+                string[] folderNames = relativeFolder.Split('\\');
+                string currentFolder = specialFolder;
+                foreach (string folderName in folderNames)
                 {
-                    string path1_1 = Path.Combine(str, path2_1);
-                    str = path1_1;
-                    if (!Directory.Exists(path1_1))
-                        Directory.CreateDirectory(path1_1);
+                    string subFolder = Path.Combine(currentFolder, folderName);
+                    currentFolder = subFolder;
+                    if (!Directory.Exists(subFolder))
+                        Directory.CreateDirectory(subFolder);
                 }
             }
-            string str1 = path1 + "\\" + fileName;
-            if (File.Exists(str1))
+            string filePath = fullFolder + "\\" + fileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case ApplicationData.FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(str1);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     // If the delete fails, for example because the file is locked, the existing
                     // file is kept and a free indexed name is chosen instead.
                     case ApplicationData.FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(str1);
+                            File.Delete(filePath);
                             break;
                         }
                         catch (Exception ex)
                         {
-                            int num = 0;
+                            int index = 0;
                             do
                             {
-                                ++num;
+                                ++index;
                                 // The index goes before the extension: "a.xml" becomes "a1.xml",
                                 // then "a2.xml", until an unused name is found. The indexed name
                                 // is built from FileName, so any sub-folders in it are dropped and
                                 // only its file name counts.
-                                string str2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                str1 = Path.Combine(path1, str2);
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(fullFolder, indexedFileName);
                             }
-                            while (File.Exists(str1));
+                            while (File.Exists(filePath));
                             break;
                         }
                     case ApplicationData.FileExistsAction.AddIndex:
-                        int num1 = 0;
+                        int fileIndex = 0;
                         do
                         {
-                            ++num1;
-                            string str2 = Path.GetFileNameWithoutExtension(FileName) + num1.ToString() + Path.GetExtension(FileName);
-                            str1 = Path.Combine(path1, str2);
+                            ++fileIndex;
+                            string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + fileIndex.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(fullFolder, indexedFileName);
                         }
-                        while (File.Exists(str1));
+                        while (File.Exists(filePath));
                         break;
                 }
             }
-            return str1;
+            return filePath;
         }
 
         /// <summary>
@@ -208,24 +202,24 @@ namespace RalbeRix.Utilities.AppDomainUtils
           ApplicationData.FileExistsAction fileExistsAction)
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string path2 = Path.Combine(specialFolder, Folder);
-            if (!Directory.Exists(path2))
+            string fullFolder = Path.Combine(specialFolder, Folder);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = Folder.Split('\\');
-                string str = specialFolder;
-                for (int index = 0; index <= strArray.Length - 1; ++index)
+                string[] folderNames = Folder.Split('\\');
+                string currentFolder = specialFolder;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
                     // Each level is appended with a backslash. An empty segment, for example from
                     // a trailing backslash, simply repeats the parent path.
-                    str = str + "\\" + strArray[index];
-                    if (!Directory.Exists(str))
-                        Directory.CreateDirectory(str);
+                    currentFolder = currentFolder + "\\" + folderNames[index];
+                    if (!Directory.Exists(currentFolder))
+                        Directory.CreateDirectory(currentFolder);
                 }
             }
-            string str1 = Path.Combine(path2, FileName);
-            if (File.Exists(str1) && fileExistsAction == ApplicationData.FileExistsAction.Delete)
-                InputOutputUtilities.DeleteFile(str1);
-            return str1;
+            string filePath = Path.Combine(fullFolder, FileName);
+            if (File.Exists(filePath) && fileExistsAction == ApplicationData.FileExistsAction.Delete)
+                InputOutputUtilities.DeleteFile(filePath);
+            return filePath;
         }
 
         /// <summary>
@@ -237,63 +231,61 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string Folder,
           ApplicationData.FileExistsAction fileExistsAction)
         {
-            string path1 = Folder;
-            if (!Directory.Exists(path1))
+            if (!Directory.Exists(Folder))
             {
-                string[] strArray = FileName.Split('\\');
-                string folder = Folder;
-                Directory.CreateDirectory(folder);
-                for (int index = 0; index < strArray.Length - 1; ++index)
+                string[] folderNames = FileName.Split('\\');
+                string currentFolder = Folder;
+                Directory.CreateDirectory(currentFolder);
+                for (int index = 0; index < folderNames.Length - 1; ++index)
                 {
-                    folder = folder + "\\" + strArray[index];
-                    if (!Directory.Exists(folder))
-                        Directory.CreateDirectory(folder);
+                    currentFolder = currentFolder + "\\" + folderNames[index];
+                    if (!Directory.Exists(currentFolder))
+                        Directory.CreateDirectory(currentFolder);
                 }
             }
-            string str1 = path1 + "\\" + FileName;
-            if (!File.Exists(str1))
-                return str1;
+            string filePath = Folder + "\\" + FileName;
+            if (!File.Exists(filePath))
+                return filePath;
             switch (fileExistsAction)
             {
                 case ApplicationData.FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(str1);
+                    InputOutputUtilities.DeleteFile(filePath);
                     break;
                 case ApplicationData.FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(str1);
+                        File.Delete(filePath);
                         break;
                     }
                     catch (Exception ex)
                     {
-                        int num = 0;
+                        int index = 0;
                         do
                         {
-                            ++num;
-                            string str2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                            str1 = Path.Combine(path1, str2);
+                            ++index;
+                            string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(Folder, indexedFileName);
                         }
-                        while (File.Exists(str1));
+                        while (File.Exists(filePath));
                         break;
                     }
                 case ApplicationData.FileExistsAction.AddIndex:
-                    int num1 = 0;
+                    int fileIndex = 0;
                     do
                     {
-                        ++num1;
-                        string str2 = Path.GetFileNameWithoutExtension(FileName) + num1.ToString() + Path.GetExtension(FileName);
-                        str1 = Path.Combine(path1, str2);
+                        ++fileIndex;
+                        string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + fileIndex.ToString() + Path.GetExtension(FileName);
+                        filePath = Path.Combine(Folder, indexedFileName);
                     }
-                    while (File.Exists(str1));
+                    while (File.Exists(filePath));
                     break;
             }
-            return str1;
+            return filePath;
         }
 
         public static string GetToolNameFolderName()
         {
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            return ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
+            return ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
         }
 
         /// <summary>
@@ -305,19 +297,19 @@ namespace RalbeRix.Utilities.AppDomainUtils
             string Folder,
             ApplicationData.FileExistsAction fileExistsAction)
         {
-            string path1 = Path.Combine(Folder, FolderName);
-            if (!Directory.Exists(path1))
+            string fullFolder = Path.Combine(Folder, FolderName);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = FolderName.Split('\\');
-                string folder = Folder;
-                for (int index = 0; index <= strArray.Length - 1; ++index)
+                string[] folderNames = FolderName.Split('\\');
+                string currentFolder = Folder;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    folder = folder + "\\" + strArray[index];
-                    if (!Directory.Exists(folder))
-                        Directory.CreateDirectory(folder);
+                    currentFolder = currentFolder + "\\" + folderNames[index];
+                    if (!Directory.Exists(currentFolder))
+                        Directory.CreateDirectory(currentFolder);
                 }
             }
-            return path1;
+            return fullFolder;
         }
 
         /// <summary>
@@ -329,58 +321,57 @@ namespace RalbeRix.Utilities.AppDomainUtils
           ApplicationData.FileExistsAction fileExistsAction)
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string path2 = ConfigAppDomain.GetValue("ApplicationData_ProductH50", applicationDataProductH50);
-            string path1 = Path.Combine(specialFolder, path2);
-            if (!Directory.Exists(path1))
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH50", Resources.ApplicationData_ProductH50);
+            string fullFolder = Path.Combine(specialFolder, productFolder);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = path2.Split('\\');
-                string str = specialFolder;
-                for (int index = 0; index <= strArray.Length - 1; ++index)
+                string[] folderNames = productFolder.Split('\\');
+                string currentFolder = specialFolder;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    str = str + "\\" + strArray[index];
-                    if (!Directory.Exists(str))
-                        Directory.CreateDirectory(str);
+                    currentFolder = currentFolder + "\\" + folderNames[index];
+                    if (!Directory.Exists(currentFolder))
+                        Directory.CreateDirectory(currentFolder);
                 }
             }
-            string str1 = path1 + "\\" + FileName;
-            if (!File.Exists(str1))
-                return str1;
+            string filePath = fullFolder + "\\" + FileName;
+            if (!File.Exists(filePath))
+                return filePath;
             switch (fileExistsAction)
             {
                 case ApplicationData.FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(str1);
+                    InputOutputUtilities.DeleteFile(filePath);
                     break;
                 case ApplicationData.FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(str1);
+                        File.Delete(filePath);
                         break;
                     }
                     catch (Exception ex)
                     {
-                        int num = 0;
+                        int index = 0;
                         do
                         {
-                            ++num;
-                            string str2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                            str1 = Path.Combine(path1, str2);
+                            ++index;
+                            string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(fullFolder, indexedFileName);
                         }
-                        while (File.Exists(str1));
+                        while (File.Exists(filePath));
                         break;
                     }
                 case ApplicationData.FileExistsAction.AddIndex:
-                    int num1 = 0;
+                    int fileIndex = 0;
                     do
                     {
-                        ++num1;
-                        string str2 = Path.GetFileNameWithoutExtension(FileName) + num1.ToString() + Path.GetExtension(FileName);
-                        str1 = Path.Combine(path1, str2);
+                        ++fileIndex;
+                        string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + fileIndex.ToString() + Path.GetExtension(FileName);
+                        filePath = Path.Combine(fullFolder, indexedFileName);
                     }
-                    while (File.Exists(str1));
+                    while (File.Exists(filePath));
                     break;
             }
-            return str1;
+            return filePath;
         }
 
         /// <summary>
@@ -402,21 +393,21 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string productFolder,
           string subProductFolder)
         {
-            string path2 = Path.Combine(productFolder, subProductFolder);
+            string relativeFolder = Path.Combine(productFolder, subProductFolder);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string path1 = Path.Combine(specialFolder, path2);
-            if (!Directory.Exists(path1))
+            string fullFolder = Path.Combine(specialFolder, relativeFolder);
+            if (!Directory.Exists(fullFolder))
             {
-                string[] strArray = path2.Split('\\');
-                string str = specialFolder;
-                for (int index = 0; index <= strArray.Length - 1; ++index)
+                string[] folderNames = relativeFolder.Split('\\');
+                string currentFolder = specialFolder;
+                for (int index = 0; index <= folderNames.Length - 1; ++index)
                 {
-                    str = str + "\\" + strArray[index];
-                    if (!Directory.Exists(str))
-                        Directory.CreateDirectory(str);
+                    currentFolder = currentFolder + "\\" + folderNames[index];
+                    if (!Directory.Exists(currentFolder))
+                        Directory.CreateDirectory(currentFolder);
                 }
             }
-            string fullPath = ApplicationData.GetFullPath(path1, sFileName, ApplicationData.FileExistsAction.Delete);
+            string fullPath = ApplicationData.GetFullPath(fullFolder, sFileName, ApplicationData.FileExistsAction.Delete);
             Serializer.SerializeXml(oSerializationObject, fullPath);
         }
 
@@ -429,7 +420,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
         public static object DeserializeXml(Type oSerializationClass, string sFileName)
         {
             string fileName = ApplicationData.GetFileName(sFileName, false);
-            return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false, false) : (object)null;
+            return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false, false) : null;
         }
 
         /// <summary>
@@ -442,11 +433,11 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string productFolder,
           string subProductFolder)
         {
-            string path2 = Path.Combine(productFolder, subProductFolder);
+            string relativeFolder = Path.Combine(productFolder, subProductFolder);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string folder = Path.Combine(specialFolder, path2);
+            string folder = Path.Combine(specialFolder, relativeFolder);
             string fullPath = ApplicationData.GetFullPath(folder, sFileName, ApplicationData.FileExistsAction.None);
-            return File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, false) : (object)null;
+            return File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, false) : null;
         }
 
         public static string GetFilePath(
@@ -454,9 +445,9 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string productFolder,
           string subProductFolder)
         {
-            string path2 = Path.Combine(productFolder, subProductFolder);
+            string relativeFolder = Path.Combine(productFolder, subProductFolder);
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string folder = Path.Combine(specialFolder, path2);
+            string folder = Path.Combine(specialFolder, relativeFolder);
             return ApplicationData.GetFullPath(folder, sFileName, ApplicationData.FileExistsAction.None);
         }
 
@@ -469,45 +460,45 @@ namespace RalbeRix.Utilities.AppDomainUtils
           string FileName,
           ApplicationData.FileExistsAction fileExistsAction)
         {
-            string str1 = folder + "\\" + FileName;
-            if (File.Exists(str1))
+            string filePath = folder + "\\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case ApplicationData.FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(str1);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case ApplicationData.FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(str1);
+                            File.Delete(filePath);
                             break;
                         }
                         catch (Exception ex)
                         {
-                            int num = 0;
+                            int index = 0;
                             do
                             {
-                                ++num;
-                                string str2 = Path.GetFileNameWithoutExtension(FileName) + num.ToString() + Path.GetExtension(FileName);
-                                str1 = Path.Combine(folder, str2);
+                                ++index;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
+                                filePath = Path.Combine(folder, indexedFileName);
                             }
-                            while (File.Exists(str1));
+                            while (File.Exists(filePath));
                             break;
                         }
                     case ApplicationData.FileExistsAction.AddIndex:
-                        int num1 = 0;
+                        int fileIndex = 0;
                         do
                         {
-                            ++num1;
-                            string str2 = Path.GetFileNameWithoutExtension(FileName) + num1.ToString() + Path.GetExtension(FileName);
-                            str1 = Path.Combine(folder, str2);
+                            ++fileIndex;
+                            string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + fileIndex.ToString() + Path.GetExtension(FileName);
+                            filePath = Path.Combine(folder, indexedFileName);
                         }
-                        while (File.Exists(str1));
+                        while (File.Exists(filePath));
                         break;
                 }
             }
-            return str1;
+            return filePath;
         }
 
 
@@ -519,18 +510,16 @@ namespace RalbeRix.Utilities.AppDomainUtils
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             string specialFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string applicationDataProductH50 = Resources.ApplicationData_ProductH50;
-            string applicationDataSubProductH50 = Resources.ApplicationData_SubProductH50;
-            string path2 = Path.Combine(applicationDataProductH50, applicationDataSubProductH50);
-            string path1 = Path.Combine(specialFolder, path2);
-            string path = path1 + "\\test_Permissions.txt";
-            if (Directory.Exists(path1))
+            string relativeFolder = Path.Combine(Resources.ApplicationData_ProductH50, Resources.ApplicationData_SubProductH50);
+            string fullFolder = Path.Combine(specialFolder, relativeFolder);
+            string path = fullFolder + "\\test_Permissions.txt";
+            if (Directory.Exists(fullFolder))
             {
                 try
                 {
                     using (FileStream fileStream = new FileStream(path, FileMode.Create))
                     {
-                        using (TextWriter textWriter = (TextWriter)new StreamWriter((Stream)fileStream))
+                        using (TextWriter textWriter = new StreamWriter(fileStream))
                             textWriter.WriteLine("some text");
                     }
                     File.Delete(path);
@@ -551,7 +540,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
                 {
                     using (FileStream fileStream = new FileStream(path, FileMode.Create))
                     {
-                        using (TextWriter textWriter = (TextWriter)new StreamWriter((Stream)fileStream))
+                        using (TextWriter textWriter = new StreamWriter(fileStream))
                             textWriter.WriteLine("sometext");
                     }
                     File.Delete(path);
@@ -580,7 +569,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
                 {
                     using (FileStream fileStream = new FileStream(path, FileMode.Create))
                     {
-                        using (TextWriter textWriter = (TextWriter)new StreamWriter((Stream)fileStream))
+                        using (TextWriter textWriter = new StreamWriter(fileStream))
                             textWriter.WriteLine("some text");
                     }
                     File.Delete(path);
@@ -609,11 +598,11 @@ namespace RalbeRix.Utilities.AppDomainUtils
             try
             {
                 string fileName = ApplicationData.GetFileName(sFileName, false);
-                return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false, false) : (object)null;
+                return File.Exists(fileName) ? Serializer.DeserializeXml(oSerializationClass, fileName, false, false) : null;
             }
             catch (Exception ex) when (catchExceptions)
             {
-                return (object)null;
+                return null;
             }
         }
 
@@ -621,7 +610,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
           Type oSerializationClass,
           string fullPath,
           bool useCanDeserializeToCheck = false)
-            => File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck) : (object)null;
+            => File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck) : null;
 
         public static string GetFilePath(string sFileName) => ApplicationData.GetFileName(sFileName, false);
 
@@ -633,10 +622,10 @@ namespace RalbeRix.Utilities.AppDomainUtils
         {
             try
             {
-                string fileName1 = ApplicationData.GetFileName(pathOld, false);
-                string fileName2 = ApplicationData.GetFileName(pathNew, true);
-                File.Copy(fileName1, fileName2);
-                File.Delete(fileName1);
+                string oldFileName = ApplicationData.GetFileName(pathOld, false);
+                string newFileName = ApplicationData.GetFileName(pathNew, true);
+                File.Copy(oldFileName, newFileName);
+                File.Delete(oldFileName);
             }
             catch (Exception ex)
             {
@@ -657,11 +646,11 @@ namespace RalbeRix.Utilities.AppDomainUtils
                 try
                 {
                     string tempName = FileNameUtils.GetFileTempName(fullPath);
-                    DateTime lastWriteTime1 = FileInfoUtils.GetLastWriteTime(fullPath);
-                    DateTime creationTime1 = FileInfoUtils.GetCreationTime(fullPath);
+                    DateTime lastWriteTime = FileInfoUtils.GetLastWriteTime(fullPath);
+                    DateTime creationTime = FileInfoUtils.GetCreationTime(fullPath);
                     Serializer.SerializeXml(oSerializationObject, tempName);
-                    FileInfoUtils.SetCreationTime(tempName, creationTime1);
-                    FileInfoUtils.SetLastWriteTime(tempName, lastWriteTime1);
+                    FileInfoUtils.SetCreationTime(tempName, creationTime);
+                    FileInfoUtils.SetLastWriteTime(tempName, lastWriteTime);
                     InputOutputUtilities.CopyFile(tempName, fullPath);
                     InputOutputUtilities.DeleteFile(tempName);
                 }
@@ -676,8 +665,8 @@ namespace RalbeRix.Utilities.AppDomainUtils
 
         public static string GetFolderPath(string productFolder, string subProductFolder)
         {
-            string path2 = Path.Combine(productFolder, subProductFolder);
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), path2);
+            string relativeFolder = Path.Combine(productFolder, subProductFolder);
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), relativeFolder);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
@@ -724,7 +713,7 @@ namespace RalbeRix.Utilities.AppDomainUtils
             ApplicationData.RemoveFromLibraryPath(application, displayName);
             IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
             displayName = "T4B " + displayName;
-            foreach (KeyValuePair<string, string> keyValuePair in (IEnumerable<KeyValuePair<string, string>>)libraryPaths)
+            foreach (KeyValuePair<string, string> keyValuePair in libraryPaths)
             {
                 if (keyValuePair.Key.Equals(displayName))
                 {
@@ -761,25 +750,25 @@ namespace RalbeRix.Utilities.AppDomainUtils
             try
             {
                 IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
-                string key1 = "T4B " + displayName;
-                bool flag = false;
+                string t4bName = "T4B " + displayName;
+                bool removed = false;
                 if (libraryPaths.ContainsKey(displayName))
                 {
                     libraryPaths.Remove(displayName);
-                    flag = true;
+                    removed = true;
                 }
-                if (libraryPaths.ContainsKey(key1))
+                if (libraryPaths.ContainsKey(t4bName))
                 {
-                    libraryPaths.Remove(key1);
-                    flag = true;
+                    libraryPaths.Remove(t4bName);
+                    removed = true;
                 }
-                string key2 = "T4R " + displayName;
-                if (libraryPaths.ContainsKey(key2))
+                string t4rName = "T4R " + displayName;
+                if (libraryPaths.ContainsKey(t4rName))
                 {
-                    libraryPaths.Remove(key2);
-                    flag = true;
+                    libraryPaths.Remove(t4rName);
+                    removed = true;
                 }
-                if (!flag)
+                if (!removed)
                     return;
                 application.ControlledApplication.SetLibraryPaths(libraryPaths);
             }
