@@ -22,7 +22,7 @@ var settings = (ExampleSettings)ApplicationData.DeserializeXml(typeof(ExampleSet
 Console.WriteLine($"Settings read back: Name={settings.Name}, Count={settings.Count}");
 
 // Revit hands the failures of a transaction to the add-in's preprocessor.
-var failures = new FailuresAccessor("Replace type", new[]
+var failures = new FailuresAccessor(new[]
 {
     new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB, Array.Empty<FailureResolutionType>()),
 });

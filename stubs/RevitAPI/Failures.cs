@@ -69,18 +69,14 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _failureMessages;
 
-        public FailuresAccessor(string transactionName, IEnumerable<FailureMessageAccessor> failureMessages)
+        public FailuresAccessor(IEnumerable<FailureMessageAccessor> failureMessages)
         {
-            _transactionName = transactionName;
             _failureMessages = new List<FailureMessageAccessor>(failureMessages);
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => new List<FailureMessageAccessor>(_failureMessages);
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure)
             => new List<FailureResolutionType>(failure.AttemptedResolutionTypes);

@@ -18,7 +18,7 @@ public class RevitExtentionsTests
         Console.SetOut(output);
         try
         {
-            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace", messages));
+            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
             return (result, output.ToString());
         }
         finally

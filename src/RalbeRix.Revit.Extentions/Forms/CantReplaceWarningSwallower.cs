@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -9,10 +8,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var removeTheseWarnings = new List<FailureResolutionType>();
-        List<FailureMessageAccessor> needtoremove = new List<FailureMessageAccessor>();
         var failures = failuresAccessor.GetFailureMessages();
-        string transactionname = failuresAccessor.GetTransactionName();
 
         foreach (FailureMessageAccessor fail in failures)
         {
