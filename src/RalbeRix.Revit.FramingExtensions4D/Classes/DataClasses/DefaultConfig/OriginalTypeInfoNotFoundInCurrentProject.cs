@@ -1,4 +1,5 @@
 using RalbeRix.Repository.Common;
+using RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 
 namespace RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
 {
@@ -30,7 +31,7 @@ namespace RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
             Depth = commonTypeInfo.Depth;
         }
 
-        public OriginalTypeInfoNotFoundInCurrentProject(RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public OriginalTypeInfoNotFoundInCurrentProject(SerializedType commonTypeInfo)
         {
             TypeName = commonTypeInfo.TypeName;
             TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -58,7 +59,7 @@ namespace RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// <summary>
         /// Same rule as the overload above, for serialized layered types.
         /// </summary>
-        public bool IsEqaulTo(RalbeRix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public bool IsEqaulTo(SerializedType commonTypeInfo)
         {
             return commonTypeInfo != null && (commonTypeInfo.TypeName == TypeName && commonTypeInfo.TypeFamilyName == TypeFamilyName && commonTypeInfo.TypeUID == TypeUID);
         }

@@ -66,7 +66,7 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     /// </summary>
     private void OnSourceInitialized(object? sender, EventArgs e)
     {
-      nint hwnd =  new WindowInteropHelper((Window)this).Handle;
+      nint hwnd = new WindowInteropHelper(this).Handle;
       SetWindowSharpCorners(hwnd);
     }
 

@@ -3,6 +3,7 @@ using System.Windows;
 using RalbeRix.Common.UI.ViewInitialization;
 using RalbeRix.Common.UI.ViewInitialization.ViewInitiliazers;
 using RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+using RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using RalbeRix.Wpf.Preload;
 
 namespace RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
@@ -38,12 +39,12 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
     /// </summary>
     private void ViewClosing(object? sender, CancelEventArgs e)
     {
-      ((RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.ConfigurationSelectionMainViewModel)(this.DataContext)).Close -= this.CloseView;
+      ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= this.CloseView;
     }
 
     private void CloseView(bool result)
     {
-      ((RalbeRix.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.ConfigurationSelectionMainViewModel)(this.DataContext)).Close -= this.CloseView;
+      ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= this.CloseView;
       // DialogResult is set before Close, so the modal caller receives it.
       this.DialogResult = result;
       this.Close();
