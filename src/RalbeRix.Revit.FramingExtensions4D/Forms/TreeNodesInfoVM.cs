@@ -146,9 +146,9 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
             if (ft != FrameHostType.WallFrame)
             {
                 // This depends on the FrameHostType member names matching the image folder names.
-                string ir = ft.ToString();
-                _nogging.ResourceImage = IMG_RES + "Tree\\" + ir + "\\Noging.png";
-                _nogging2.ResourceImage = IMG_RES + "Tree\\" + ir + "\\ContinuousNoging.png";
+                string hostFolder = ft.ToString();
+                _nogging.ResourceImage = IMG_RES + "Tree\\" + hostFolder + "\\Noging.png";
+                _nogging2.ResourceImage = IMG_RES + "Tree\\" + hostFolder + "\\ContinuousNoging.png";
             }
         }
         /// <summary>
@@ -227,19 +227,19 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
             // Prefixes every preview key with "Floor", e.g. "Nogging" becomes "FloorNogging" and
             // "Bridging" becomes "FloorBridging". Each matching preview resource must exist under
             // that name.
-            string t = "Floor";
-            treeInfo.WallFraming.PreviewResourceImage = t + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = t + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = t + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = t + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = t + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = t + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = t + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = t + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = t + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = t + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = t + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = t + treeInfo.VerticalNogging.PreviewResourceImage;
+            string previewPrefix = "Floor";
+            treeInfo.WallFraming.PreviewResourceImage = previewPrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = previewPrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = previewPrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = previewPrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = previewPrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = previewPrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = previewPrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = previewPrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = previewPrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = previewPrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = previewPrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = previewPrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed key "Bracing".
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
 
@@ -290,19 +290,19 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
             treeInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
 
             // "Roof" prefix example: "OpeningFrame" becomes "RoofOpeningFrame".
-            string t = "Roof";
-            treeInfo.WallFraming.PreviewResourceImage = t + treeInfo.WallFraming.PreviewResourceImage;
-            treeInfo.WindowFraming.PreviewResourceImage = t + treeInfo.WindowFraming.PreviewResourceImage;
-            treeInfo.DoorFraming.PreviewResourceImage = t + treeInfo.DoorFraming.PreviewResourceImage;
-            treeInfo.OpeningFraming.PreviewResourceImage = t + treeInfo.OpeningFraming.PreviewResourceImage;
-            treeInfo.LConnection.PreviewResourceImage = t + treeInfo.LConnection.PreviewResourceImage;
-            treeInfo.TConnection.PreviewResourceImage = t + treeInfo.TConnection.PreviewResourceImage;
-            treeInfo.FConnection.PreviewResourceImage = t + treeInfo.FConnection.PreviewResourceImage;
-            treeInfo.VConnection.PreviewResourceImage = t + treeInfo.VConnection.PreviewResourceImage;
-            treeInfo.Ridge.PreviewResourceImage = t + treeInfo.Ridge.PreviewResourceImage;
-            treeInfo.Nogging.PreviewResourceImage = t + treeInfo.Nogging.PreviewResourceImage;
-            treeInfo.Nogging2.PreviewResourceImage = t + treeInfo.Nogging2.PreviewResourceImage;
-            treeInfo.VerticalNogging.PreviewResourceImage = t + treeInfo.VerticalNogging.PreviewResourceImage;
+            string previewPrefix = "Roof";
+            treeInfo.WallFraming.PreviewResourceImage = previewPrefix + treeInfo.WallFraming.PreviewResourceImage;
+            treeInfo.WindowFraming.PreviewResourceImage = previewPrefix + treeInfo.WindowFraming.PreviewResourceImage;
+            treeInfo.DoorFraming.PreviewResourceImage = previewPrefix + treeInfo.DoorFraming.PreviewResourceImage;
+            treeInfo.OpeningFraming.PreviewResourceImage = previewPrefix + treeInfo.OpeningFraming.PreviewResourceImage;
+            treeInfo.LConnection.PreviewResourceImage = previewPrefix + treeInfo.LConnection.PreviewResourceImage;
+            treeInfo.TConnection.PreviewResourceImage = previewPrefix + treeInfo.TConnection.PreviewResourceImage;
+            treeInfo.FConnection.PreviewResourceImage = previewPrefix + treeInfo.FConnection.PreviewResourceImage;
+            treeInfo.VConnection.PreviewResourceImage = previewPrefix + treeInfo.VConnection.PreviewResourceImage;
+            treeInfo.Ridge.PreviewResourceImage = previewPrefix + treeInfo.Ridge.PreviewResourceImage;
+            treeInfo.Nogging.PreviewResourceImage = previewPrefix + treeInfo.Nogging.PreviewResourceImage;
+            treeInfo.Nogging2.PreviewResourceImage = previewPrefix + treeInfo.Nogging2.PreviewResourceImage;
+            treeInfo.VerticalNogging.PreviewResourceImage = previewPrefix + treeInfo.VerticalNogging.PreviewResourceImage;
             treeInfo.Brace.PreviewResourceImage = treeInfo.Brace.PreviewResourceImage;
             return treeInfo;
         }
@@ -454,34 +454,34 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
                 case FrameHostType.FloorFrame:
                 case FrameHostType.RoofFrame:
                 // Hosts other than wall fall through here and are treated as floor unless they are
-                // RoofFrame. For example, rrf = "Roof" gives
+                // RoofFrame. For example, hostPrefix = "Roof" gives
                 // "Tree\\Roof_Flooring\\Wall_Framing.png".
                 default:
-                    string rrf = "Floor";
-                    if (ft == FrameHostType.RoofFrame) rrf = "Roof";
-                    treeInfo.CommonSettings.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Common_Settings.png";
+                    string hostPrefix = "Floor";
+                    if (ft == FrameHostType.RoofFrame) hostPrefix = "Roof";
+                    treeInfo.CommonSettings.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                     treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                    treeInfo.WallFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Wall_Framing.png";
-                    treeInfo.WindowFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Window_Framing.png";
+                    treeInfo.WallFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+                    treeInfo.WindowFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
                     treeInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.DoorFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Door_Framing.png";
+                    treeInfo.DoorFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
                     treeInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.OpeningFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Opening_Framing.png";
+                    treeInfo.OpeningFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
                     treeInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.LConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\L_Connections.png";
-                    treeInfo.TConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\T_Connections.png";
-                    treeInfo.FConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Free_End_Connection.png";
-                    treeInfo.VConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\V_Connections.png";
-                    treeInfo.Ridge.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Ridge.png";
+                    treeInfo.LConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+                    treeInfo.TConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+                    treeInfo.FConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+                    treeInfo.VConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+                    treeInfo.Ridge.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
                     treeInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.Nogging.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Common_Settings.png";
+                    treeInfo.Nogging.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                     treeInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.Nogging2.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Common_Settings.png";
+                    treeInfo.Nogging2.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                     treeInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                    treeInfo.VerticalNogging.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\FLFlooring.png";
+                    treeInfo.VerticalNogging.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
                     // Fixed English caption for the second nogging node on flooring.
                     treeInfo.Nogging2.DisplayName = "Flooring";
-                    treeInfo.Brace.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Flooring\\Bracing.png";
+                    treeInfo.Brace.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
                     treeInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                     treeInfo.WallFraming.IsVisible = true;
                     treeInfo.WindowFraming.IsVisible = true;
@@ -501,9 +501,9 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
                     treeInfo.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                     // Additional elements and cut openings take their icons from the plain floor
                     // or roof frame folder, not from _Flooring.
-                    treeInfo.VerAdditionalElements.ResourceImage = IMG_RES + "Tree\\" + rrf + "Frame\\AddVer.png";
-                    treeInfo.HorAdditionalElements.ResourceImage = IMG_RES + "Tree\\" + rrf + "Frame\\AddHor.png";
-                    treeInfo.CutOpenings.ResourceImage = IMG_RES + "Tree\\" + rrf + "Frame\\CutOpenings.png";
+                    treeInfo.VerAdditionalElements.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "Frame\\AddVer.png";
+                    treeInfo.HorAdditionalElements.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "Frame\\AddHor.png";
+                    treeInfo.CutOpenings.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
                     break;
 
                 case FrameHostType.WallFrame:
@@ -599,24 +599,24 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
                 case FrameHostType.FloorFrame:
                 case FrameHostType.RoofFrame:
                 default:
-                    string rrf = "Floor";
-                    if (ft == FrameHostType.RoofFrame) rrf = "Roof";
-                    treeInfo.CommonSettings.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten" + "\\Common_Settings.png";
-                    treeInfo.WallFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Wall_Framing.png";
-                    treeInfo.WindowFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Window_Framing.png";
-                    treeInfo.DoorFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Door_Framing.png";
-                    treeInfo.OpeningFraming.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Opening_Framing.png";
-                    treeInfo.LConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\L_Connections.png";
-                    treeInfo.TConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\T_Connections.png";
-                    treeInfo.FConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Free_End_Connection.png";
-                    treeInfo.VConnection.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\V_Connections.png";
-                    treeInfo.Ridge.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Ridge.png";
-                    treeInfo.Nogging.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Noging.png";
-                    treeInfo.Nogging2.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Noging.png";
+                    string hostPrefix = "Floor";
+                    if (ft == FrameHostType.RoofFrame) hostPrefix = "Roof";
+                    treeInfo.CommonSettings.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten" + "\\Common_Settings.png";
+                    treeInfo.WallFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
+                    treeInfo.WindowFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
+                    treeInfo.DoorFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+                    treeInfo.OpeningFraming.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
+                    treeInfo.LConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+                    treeInfo.TConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
+                    treeInfo.FConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+                    treeInfo.VConnection.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
+                    treeInfo.Ridge.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Ridge.png";
+                    treeInfo.Nogging.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                    treeInfo.Nogging2.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Noging.png";
                     // The vertical nogging icon comes from the plain frame folder, e.g.
                     // "Tree\\FloorFrame\\ContinuousNoging.png", not from the _Batten folder.
-                    treeInfo.VerticalNogging.ResourceImage = IMG_RES + "Tree\\" + rrf + "Frame\\ContinuousNoging.png";
-                    treeInfo.Brace.ResourceImage = IMG_RES + "Tree\\" + rrf + "_Batten\\Bracing.png";
+                    treeInfo.VerticalNogging.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
+                    treeInfo.Brace.ResourceImage = IMG_RES + "Tree\\" + hostPrefix + "_Batten\\Bracing.png";
                     treeInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                     treeInfo.Nogging.DisplayName = "Batten";
                     // L, T and free-end connections share the "BattenFreeEnd" preview on floor and
@@ -1014,50 +1014,50 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
                                                     // has its inner groups renamed below.
                                                     if (group.TAG != "CustomHeaderSill" && group.TAG != "JoinedOpeningBottomTrimmer" && group.TAG != "JoinedTrimmerCustomType")
                                                     {
-                                                        string tne = GetTabName(Ct, group.TAG, group.GroupName, group.StudsType, mt);
-                                                        if (group is NoggingInfoVM no)
+                                                        string tabName = GetTabName(Ct, group.TAG, group.GroupName, group.StudsType, mt);
+                                                        if (group is NoggingInfoVM nogging)
                                                         {
                                                             // Nogging groups get a Roman index suffix that skips
                                                             // the first index, so the first nogging carries just
                                                             // the base name.
-                                                            group.DisplayName = tne + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(no.Index);
+                                                            group.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nogging.Index);
                                                         }
                                                         else
-                                                        if (group is NoggingBlockVm nob)
+                                                        if (group is NoggingBlockVm noggingBlock)
                                                         {
-                                                            group.DisplayName = tne + nob.GetIndexString();
+                                                            group.DisplayName = tabName + noggingBlock.GetIndexString();
                                                         }
-                                                        else group.DisplayName = tne;
+                                                        else group.DisplayName = tabName;
                                                     }
                                                     //если это сдвоенное позиционирование
-                                                    if (group is DoubleTabOpeningRuleParameterProviderBase grp)
+                                                    if (group is DoubleTabOpeningRuleParameterProviderBase doubleTabGroup)
                                                     {
                                                         try
                                                         {
 
-                                                            foreach (RP.RuleParameterExtended rp in grp.RuleParameters)
+                                                            foreach (RP.RuleParameterExtended ruleParameter in doubleTabGroup.RuleParameters)
                                                             {
 
-                                                                if (rp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> prrc)
-                                                                    foreach (IRuleParameterExtendedProvider _group2 in prrc)
+                                                                if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> innerGroups)
+                                                                    foreach (IRuleParameterExtendedProvider innerGroup in innerGroups)
                                                                     {
                                                                         try
                                                                         {
-                                                                            if (_group2 != null)
+                                                                            if (innerGroup != null)
                                                                                 {
-                                                                                    if (_group2.TAG != "CustomHeaderSill" && _group2.TAG != "CustomDisplayName")
+                                                                                    if (innerGroup.TAG != "CustomHeaderSill" && innerGroup.TAG != "CustomDisplayName")
                                                                                     {
-                                                                                        string tne2 = GetTabName(Ct, _group2.TAG, _group2.GroupName, _group2.StudsType, mt);
-                                                                                        if (_group2 is NoggingInfoVM no)
+                                                                                        string innerTabName = GetTabName(Ct, innerGroup.TAG, innerGroup.GroupName, innerGroup.StudsType, mt);
+                                                                                        if (innerGroup is NoggingInfoVM nogging)
                                                                                         {
-                                                                                            _group2.DisplayName = tne2 + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(no.Index);
+                                                                                            innerGroup.DisplayName = innerTabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nogging.Index);
                                                                                         }
                                                                                         else
-                                                                                        if (_group2 is NoggingBlockVm nob)
+                                                                                        if (innerGroup is NoggingBlockVm noggingBlock)
                                                                                         {
-                                                                                            _group2.DisplayName = tne2 + nob.GetIndexString();
+                                                                                            innerGroup.DisplayName = innerTabName + noggingBlock.GetIndexString();
                                                                                         }
-                                                                                        else _group2.DisplayName = tne2;
+                                                                                        else innerGroup.DisplayName = innerTabName;
                                                                                     }
                                                                                 }
                                                                         }
@@ -1093,12 +1093,12 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms
             {
                 if (st != StudType.INVALID)
                 {
-                    string res = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    string enumName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
 
 
-                    if (!string.IsNullOrWhiteSpace(res))
+                    if (!string.IsNullOrWhiteSpace(enumName))
                     {
-                        return res;
+                        return enumName;
                     }
                 }
             }
