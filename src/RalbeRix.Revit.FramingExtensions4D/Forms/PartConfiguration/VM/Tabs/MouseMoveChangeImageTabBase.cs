@@ -70,12 +70,12 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         /// </summary>
         private string GetBaseImagePath()
         {
-            var nonSheathingPartImagesPath = "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images";
+            var defaultImagesPath = "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images";
             // Paths under NonSheathingParts get their own prefix, so the NonSheathingParts folder
             // is not rewritten as if it were the plain Images folder.
             if (BaseImagePath.Contains("NonSheathingParts"))
             {
-                nonSheathingPartImagesPath = "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
+                defaultImagesPath = "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
                 // Any non-flat host uses the floor image sets. For example, with a steel tool,
                 // "...\\Resources\\Images\\Tabs\\T\\" becomes
                 // "...\\Resources\\ImagesFloorMetal\\Tabs\\T\\".
@@ -83,13 +83,13 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
+                        return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal");
                     }
-                    return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
+                    return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorWood");
                 }
                 else if (GLOBAL_STATE.IsSteelTool())
                 {
-                    return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
+                    return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesM");
                 }
             }
             else
@@ -98,13 +98,13 @@ namespace RalbeRix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
+                        return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal");
                     }
-                    return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
+                    return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorWood");
                 }
                 else if (GLOBAL_STATE.IsSteelTool())
                 {
-                    return BaseImagePath.Replace(nonSheathingPartImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
+                    return BaseImagePath.Replace(defaultImagesPath, "pack://application:,,,/RalbeRix.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesM");
                 }
             }
 
